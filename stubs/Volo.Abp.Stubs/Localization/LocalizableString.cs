@@ -1,0 +1,30 @@
+// Stand-in for Volo.Abp.Localization's LocalizableString: a text name in a resource type, localized
+// through Microsoft.Extensions.Localization for that type.
+using System;
+using Microsoft.Extensions.Localization;
+
+namespace Volo.Abp.Localization
+{
+    public class LocalizableString
+    {
+        public Type ResourceType { get; }
+
+        public string Name { get; }
+
+        public LocalizableString(Type resourceType, string name)
+        {
+            ResourceType = resourceType;
+            Name = name;
+        }
+
+        public static LocalizableString Create<TResource>(string name)
+        {
+            return new LocalizableString(typeof(TResource), name);
+        }
+
+        public LocalizedString Localize(IStringLocalizerFactory stringLocalizerFactory)
+        {
+            return stringLocalizerFactory.Create(ResourceType)[Name];
+        }
+    }
+}
