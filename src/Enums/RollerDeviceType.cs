@@ -1,0 +1,10 @@
+namespace Zalvotia.Ics.Roller.Enums
+{
+    /// <summary>
+    /// 设备类型
+    /// </summary>
+    public enum RollerDeviceType
+    {
+        PressMainMachine
+    }
+}

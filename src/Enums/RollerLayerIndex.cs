@@ -1,0 +1,10 @@
+namespace Zalvotia.Ics.Roller.Enums
+{
+    /// <summary>
+    /// 层次索引
+    /// </summary>
+    public enum RollerLayerIndex
+    {
+        CenYang
+    }
+}
