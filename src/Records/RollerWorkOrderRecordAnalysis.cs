@@ -9,7 +9,7 @@ namespace Zalvotia.Ics.Roller.Records
     /// <summary>
     /// 工单记录分析结果
     /// </summary>
-    public class RollerWorkOrderRecordAnalysis : Entity<Guid>, IMultiTenant
+    public class RollerWorkOrderRecordAnalysis : Entity<Guid>, IMultiTenant, IRollerWorkOrderRecordAnalysis
     {
         /// <summary>
         /// Aggregated per stake and direction for each record type and layer, with a count and

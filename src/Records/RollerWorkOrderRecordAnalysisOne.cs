@@ -9,7 +9,7 @@ namespace Zalvotia.Ics.Roller.Records
     /// <summary>
     /// 工单记录分析结果（K100）
     /// </summary>
-    public class RollerWorkOrderRecordAnalysisOne : Entity<Guid>, IMultiTenant
+    public class RollerWorkOrderRecordAnalysisOne : Entity<Guid>, IMultiTenant, IRollerWorkOrderRecordAnalysis
     {
         public Guid? TenantId { get; set; }
 
