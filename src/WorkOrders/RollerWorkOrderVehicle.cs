@@ -1,18 +1,15 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Volo.Abp.Domain.Entities.Auditing;
+using Volo.Abp.MultiTenancy;
 
 namespace Zalvotia.Ics.Roller.WorkOrders
 {
     /// <summary>
     /// Links a vehicle to a work order with its own state and time span.
     /// </summary>
-    public class RollerWorkOrderVehicle : FullAuditedEntity
+    public class RollerWorkOrderVehicle : FullAuditedEntity, IMultiTenant
     {
-        /// <summary>
-        /// Has TenantId but does not implement IMultiTenant, so the framework's tenant filter does
-        /// not apply to it.
-        /// </summary>
         public Guid? TenantId { get; set; }
       
         [Required]
