@@ -16,13 +16,13 @@ namespace Zalvotia.Ics.Roller.WorkOrders
         /// <summary>
         /// 施工工单编号
         /// </summary>
-        [MaxLength(64)]
+        [MaxLength(RollerDbProperties.MaxLength_Code)]
         public string Code { get; set; }
         
         /// <summary>
         /// 施工工单名称
         /// </summary>
-        [MaxLength(256)]
+        [MaxLength(RollerDbProperties.MaxLength_Name)]
         public string Name { get; set; }
         
         /// <summary>
@@ -53,8 +53,8 @@ namespace Zalvotia.Ics.Roller.WorkOrders
         public RollerWorkOrderVehicleState State { get; set; }
 
         /// <summary>
-        /// Remark uses the shared cap while the other text columns here hard-code 64 and 256, so
-        /// changing the constants alone will not resize them.
+        /// Code, Name and Remark use the shared caps; the other text columns here hard-code 256 and
+        /// 1024, so changing the constants alone will not resize them.
         /// </summary>
         [MaxLength(RollerDbProperties.MaxLength_Remark)]
         public string Remark { get; set; }
